@@ -14,6 +14,8 @@ namespace bravitro
     /// </summary>
     public class Recipe_AddTraits: Recipe_Surgery
     {
+        private TraitDef targetTrait, targetTrait2;
+
         /// <summary>
         /// Blocks pawns already holding either trait, so a bisexual pawn is not also made gay.
         /// </summary>

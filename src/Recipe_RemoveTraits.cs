@@ -14,6 +14,8 @@ namespace bravitro
     /// </summary>
     public class Recipe_RemoveTraits: Recipe_Surgery
     {
+        private TraitDef targetTrait;
+
         /// <summary>
         /// Non-pawns and pawns without a story trait set give false instead of throwing.
         /// </summary>

@@ -29,7 +29,7 @@ namespace bravitro
         {
             TraitDef gay = TraitDefOf.Gay;
             Trait result = new Trait(gay,0);
-            if (result != null)
+            if (result != null && !CheckSurgeryFail(billDoer, pawn, ingredients, part, bill))
             {
                 pawn.story.traits.GainTrait(result);
             }

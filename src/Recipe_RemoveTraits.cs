@@ -30,7 +30,7 @@ namespace bravitro
             // GetTrait returns null if the trait is gone by completion, so the removal is then
             // skipped.
             var result = pawn.story.traits.GetTrait(TraitDefOf.Gay);
-            if (result != null)
+            if (result != null && !CheckSurgeryFail(billDoer, pawn, ingredients, part, bill))
             {
                 pawn.story.traits.RemoveTrait(result);
             }

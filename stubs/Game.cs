@@ -9,10 +9,9 @@ namespace Verse
     public class BodyPartRecord { }
 }
 
-// src/ imports these but uses nothing in them; an empty namespace would not reach another assembly.
-namespace Verse.AI { internal class Unused { } }
-namespace Verse.Sound { internal class Unused { } }
-namespace RimWorld.Planet { internal class Unused { } }
+namespace Verse.AI { }
+namespace Verse.Sound { }
+namespace RimWorld.Planet { }
 
 namespace RimWorld
 {
@@ -20,6 +19,8 @@ namespace RimWorld
     {
         public virtual bool AvailableOnNow(Thing thing, BodyPartRecord part = null) => true;
         public virtual void ApplyOnPawn(Pawn pawn, BodyPartRecord part, Pawn billDoer, List<Thing> ingredients, Bill bill) { }
+        protected bool CheckSurgeryFail(Pawn surgeon, Pawn patient, List<Thing> ingredients, BodyPartRecord part, Bill bill)
+            => new System.Random().NextDouble() >= float.Parse(System.Environment.GetEnvironmentVariable("SURGERY_SUCCESS_CHANCE") ?? "1");
     }
     public class Bill { }
     public class Pawn_StoryTracker { public TraitSet traits = new TraitSet(); }

@@ -27,8 +27,7 @@ namespace bravitro
 
         public override void ApplyOnPawn(Pawn pawn, BodyPartRecord part, Pawn billDoer, List<Thing> ingredients, Bill bill)
         {
-            TraitDef gay = TraitDefOf.Gay;
-            Trait result = new Trait(gay,0);
+            Trait result = new Trait(TraitDefOf.Gay,0);
             if (result != null && !CheckSurgeryFail(billDoer, pawn, ingredients, part, bill))
             {
                 pawn.story.traits.GainTrait(result);
